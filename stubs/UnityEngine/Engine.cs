@@ -54,21 +54,15 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// One frame of the given length: Start the new behaviours, Update the active ones, then
-        /// resume the coroutines whose wait is over; the key is held down for this frame.
+        /// One frame of the given length: Start the new behaviours, Update the active ones, resume
+        /// the coroutines whose wait is over, and Start what they made; the key is held down for
+        /// this frame.
         /// </summary>
         public static void Frame(float seconds, KeyCode key = KeyCode.None)
         {
             Time.deltaTime = seconds;
             Input.key = key;
-            foreach (var b in Behaviours().Where(b => !b.started))
-            {
-                if (Live(b))
-                {
-                    b.started = true;
-                    Call(b, "Start", null);
-                }
-            }
+            StartNew();
             foreach (var b in Behaviours().Where(b => b.started))
             {
                 if (Live(b))
@@ -89,6 +83,23 @@ namespace UnityEngine
                 }
             }
             Input.key = KeyCode.None;
+            StartNew();
+        }
+
+        /// <summary>
+        /// Starts what is new, a scene loaded by a Start too, so that it is ready for the next input.
+        /// </summary>
+        private static void StartNew()
+        {
+            List<MonoBehaviour> fresh;
+            while ((fresh = Behaviours().Where(b => !b.started && Live(b)).ToList()).Count > 0)
+            {
+                foreach (var b in fresh.Where(Live))
+                {
+                    b.started = true;
+                    Call(b, "Start", null);
+                }
+            }
         }
 
         private static List<MonoBehaviour> Behaviours()
