@@ -12,7 +12,7 @@ public class BarabanControllerMainMenu : MonoBehaviour
     }
 
     /// <summary>
-    /// Mirrors BarabanController but the release does nothing, so no reset happens from this menu.
+    /// Mirrors BarabanController: only a press that began on this object puts the bullets back.
     /// </summary>
     public void OnMouseDown()
     {
@@ -23,6 +23,7 @@ public class BarabanControllerMainMenu : MonoBehaviour
     {
         if (_clicked)
         {
+            PutBulletsBack();
         }
 
         _clicked = false;
