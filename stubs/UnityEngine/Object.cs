@@ -18,7 +18,7 @@ namespace UnityEngine
 
         public static void Destroy(Object o)
         {
-            var go = o as GameObject ?? ((Component)o).gameObject;
+            var go = (GameObject)o;
             go.destroyed = true;
             go.components.ForEach(c => c.destroyed = true);
             GameObject.all.Remove(go);
@@ -26,7 +26,7 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object o)
         {
-            (o as GameObject ?? ((Component)o).gameObject).kept = true;
+            ((GameObject)o).kept = true;
         }
 
         public static T FindObjectOfType<T>() where T : Object
