@@ -5,8 +5,7 @@ using UnityEngine;
 public class PreviewMusic : MonoBehaviour
 {
     /// <summary>
-    /// No instance check here, unlike MenuMusic, so a second copy can survive when the flag is
-    /// already set.
+    /// While the kept copy plays, a copy made on a return to the scene destroys itself.
     /// </summary>
     static bool AudioBegin = false;
 
@@ -16,6 +15,10 @@ public class PreviewMusic : MonoBehaviour
         {
             DontDestroyOnLoad(gameObject);
             AudioBegin = true;
+        }
+        else
+        {
+            Destroy(gameObject);
         }
     }
     void Update()

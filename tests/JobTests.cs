@@ -166,6 +166,7 @@ public class JobTests : SceneTest
         Assert.Single(Object.FindObjectsOfType<MenuMusic>());
 
         Load(0);
+        Load(0);
         Assert.Single(Object.FindObjectsOfType<PreviewMusic>());
         Send("Buttons", "ChangeSceneEnglish");
         Engine.Frame(0.1f);
