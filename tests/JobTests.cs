@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of ../shared/JOBS.md, played through the build's scenes.
+/// One test for each of the game's jobs, played through the build's scenes.
 /// </summary>
 public class JobTests : SceneTest
 {
